@@ -2,7 +2,7 @@ using ALLETIXContracts;
 using ALLETIXEntityFramwork;
 using ALLETIXEntityFramwork.Models.Response;
 using System.Collections.Generic;
-using System.Data.Entity;
+using Microsoft.EntityFrameworkCore;
 using System.Linq;
 using System.Threading.Tasks;
 

@@ -4,7 +4,7 @@ using ALLETIXEntityFramwork.Models.Request;
 using ALLETIXEntityFramwork.Models.Response;
 using System;
 using System.Collections.Generic;
-using System.Data.Entity;
+using Microsoft.EntityFrameworkCore;
 using System.Linq;
 using System.Threading.Tasks;
 

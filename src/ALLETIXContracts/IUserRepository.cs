@@ -1,0 +1,9 @@
+using ALLETIXEntityFramwork;
+
+namespace ALLETIXContracts
+{
+    public interface IUserRepository : IRepository<User>
+    {
+        User GetUserById(int Id);
+    }
+}

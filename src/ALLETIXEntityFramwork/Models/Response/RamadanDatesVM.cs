@@ -1,0 +1,11 @@
+namespace ALLETIXEntityFramwork.Models.Response
+{
+    public class RamadanDatesVM
+    {
+        public int RamadanId { get; set; }
+        public int RamadanStartDay { get; set; }
+        public int RamadanStartMonth { get; set; }
+        public int RamadanEndDay { get; set; }
+        public int RamadanEndMonth { get; set; }
+    }
+}
