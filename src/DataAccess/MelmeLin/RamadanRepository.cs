@@ -21,7 +21,7 @@ namespace MelmeLin
 
         public RamadanMonth GetRamadanDatesById(int id)
         {
-            return _context.RamadanMonths.AsNoTracking().AsQueryable().FirstOrDefault();
+            return _context.RamadanMonths.AsNoTracking().Where(c => c.RamadanId == id).AsQueryable().FirstOrDefault();
         }
 
         public async Task<List<RamadanDatesVM>> GetRamadanDatesVM()
