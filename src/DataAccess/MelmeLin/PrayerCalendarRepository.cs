@@ -26,8 +26,6 @@ namespace MelmeLin
 
         public async Task<List<StartTimeVM>> GetStartPrayerCalendarIndexVMList(int Month, int Day)
         {
-            List<StartTimeVM> detailsList = new List<StartTimeVM>();
-
             var query = await Task.Run(() => _context.PrayerCalendars.Where(c => c.IsDeleted == 0).AsQueryable());
 
             if (Month > 0)
@@ -63,8 +61,6 @@ namespace MelmeLin
 
         public async Task<List<PrayerCalendarIndexVM>> GetPrayerCalendarIndexVMList(int Month, int Day)
         {
-            List<PrayerCalendarIndexVM> detailsList = new List<PrayerCalendarIndexVM>();
-
             var query = await Task.Run(() => _context.PrayerCalendars.Where(c => c.IsDeleted == 0).AsQueryable());
 
             if (Month > 0)
@@ -105,8 +101,6 @@ namespace MelmeLin
 
         public async Task<List<JamatTimeVM>> GetJamatPrayerCalendarIndexVMList(int Month, int Day)
         {
-            List<JamatTimeVM> detailsList = new List<JamatTimeVM>();
-
             var query = await Task.Run(() => _context.PrayerCalendars.Where(c => c.IsDeleted == 0).AsQueryable());
 
             if (Month > 0)
@@ -142,8 +136,6 @@ namespace MelmeLin
 
         public async Task<List<PrayerCalendarIndexVM>> GetRamadanPrayerCalendarIndexVMList()
         {
-            List<PrayerCalendarIndexVM> detailsList = new List<PrayerCalendarIndexVM>();
-            List<RamadanMonth> Ramadan = new List<RamadanMonth>();
             int StartMonth = 0;
             int StartDay = 0;
             int EndMonth = 0;

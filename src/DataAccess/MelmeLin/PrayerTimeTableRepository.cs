@@ -26,8 +26,6 @@ namespace MelmeLin
 
         public async Task<List<PrayerTimeTableIndexVM>> GetPrayerTimeTableIndexVMList()
         {
-            List<PrayerTimeTableIndexVM> detailsList = new List<PrayerTimeTableIndexVM>();
-
             var query = await Task.Run(() => _context.PrayerTimeTables.Where(c => c.IsDeleted == 0).AsQueryable());
 
             var List = query.Select(p => new PrayerTimeTableIndexVM
@@ -47,8 +45,6 @@ namespace MelmeLin
 
         public async Task<List<PrayerTimeTableIndexVM>> GetFarzPrayerTimeTableIndexVMList()
         {
-            List<PrayerTimeTableIndexVM> detailsList = new List<PrayerTimeTableIndexVM>();
-
             var query = await Task.Run(() => _context.PrayerTimeTables.Where(c => c.IsDeleted == 0 && c.IsActive==1 && c.PrayerTypeId==1).AsQueryable());
 
             var List = query.Select(p => new PrayerTimeTableIndexVM

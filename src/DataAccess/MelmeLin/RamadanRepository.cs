@@ -26,8 +26,6 @@ namespace MelmeLin
 
         public async Task<List<RamadanDatesVM>> GetRamadanDatesVM()
         {
-            List<RamadanDatesVM> detailsList = new List<RamadanDatesVM>();
-
             var RamadanMonthsList = await Task.Run(() => _context.RamadanMonths.AsQueryable().ToList());
 
             var List = RamadanMonthsList.Select(p => new RamadanDatesVM
