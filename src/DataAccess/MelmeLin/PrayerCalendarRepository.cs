@@ -141,14 +141,14 @@ namespace MelmeLin
             int EndMonth = 0;
             int EndDay = 0;
 
-            var ramadanDatesVM = await Task.Run(() => _context.RamadanMonths.FirstOrDefault());
+            var ramadanMonth = await Task.Run(() => _context.RamadanMonths.FirstOrDefault());
 
-            if (ramadanDatesVM != null)
+            if (ramadanMonth != null)
             {
-                StartMonth = ramadanDatesVM.RamadanStartMonth.Value;
-                StartDay = ramadanDatesVM.RamadanStartDay.Value;
-                EndMonth = ramadanDatesVM.RamadanEndMonth.Value;
-                EndDay = ramadanDatesVM.RamadanEndDay.Value;
+                StartMonth = ramadanMonth.RamadanStartMonth.Value;
+                StartDay = ramadanMonth.RamadanStartDay.Value;
+                EndMonth = ramadanMonth.RamadanEndMonth.Value;
+                EndDay = ramadanMonth.RamadanEndDay.Value;
             }
 
             var query = await Task.Run(() => _context.PrayerCalendars.Where(c => c.IsDeleted == 0).AsQueryable());
